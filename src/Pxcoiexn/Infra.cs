@@ -1,0 +1,17 @@
+using Altavex.Lannorel.Pxcbtoxn;
+
+namespace Altavex.Lannorel.Pxcoiexn
+{
+	public static class Infra
+	{
+		public static Retorno<T> RetornarSucesso<T>(T dados, Mensagem mensagem)
+		{
+			return new Retorno<T> { Ok = true, Dados = dados, Mensagem = mensagem };
+		}
+
+		public static Retorno<T> RetornarFalha<T>(Mensagem mensagem)
+		{
+			return new Retorno<T> { Mensagem = mensagem };
+		}
+	}
+}
