@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-using Altavex.Lannorel.Pxcbtoxn;
+using Altavex.Lannorel.Comum;
 using Altavex.Lannorel.Pxcoiexn;
 using Altavex.Lannorel.Torvelio;
 using Microsoft.Data.Sqlite;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-using Altavex.Lannorel.Pxcbtoxn;
+using Altavex.Lannorel.Comum;
 using Altavex.Lannorel.Pxcoiexn.BD;
 using Microsoft.Data.Sqlite;
 

@@ -1,4 +1,4 @@
-using Altavex.Lannorel.Pxcbtoxn;
+using Altavex.Lannorel.Comum;
 
 namespace Altavex.Lannorel.Pxcoiexn
 {

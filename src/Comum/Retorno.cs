@@ -1,4 +1,4 @@
-namespace Altavex.Lannorel.Pxcbtoxn
+namespace Altavex.Lannorel.Comum
 {
 	public class Retorno<T>
 	{

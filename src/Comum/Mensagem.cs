@@ -1,6 +1,6 @@
 using System;
 
-namespace Altavex.Lannorel.Pxcbtoxn
+namespace Altavex.Lannorel.Comum
 {
 	public class Mensagem
 	{
