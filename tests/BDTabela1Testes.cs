@@ -2,7 +2,7 @@ using System;
 using System.IO;
 
 using Altavex.Lannorel.Comum;
-using Altavex.Lannorel.Pxcoiexn;
+using Altavex.Lannorel.Infraestrutura;
 using Altavex.Lannorel.Torvelio;
 using Microsoft.Data.Sqlite;
 using Xunit;

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 
 using Altavex.Lannorel.Comum;
-using Altavex.Lannorel.Pxcoiexn;
-using Altavex.Lannorel.Pxcoiexn.BD;
+using Altavex.Lannorel.Infraestrutura;
+using Altavex.Lannorel.Infraestrutura.BD;
 
 namespace Altavex.Lannorel.Torvelio
 {

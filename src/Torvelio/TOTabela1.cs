@@ -1,6 +1,6 @@
 using System;
 
-using Altavex.Lannorel.Pxcoiexn.BD;
+using Altavex.Lannorel.Infraestrutura.BD;
 
 namespace Altavex.Lannorel.Torvelio
 {

@@ -1,6 +1,6 @@
 using Altavex.Lannorel.Comum;
 
-namespace Altavex.Lannorel.Pxcoiexn
+namespace Altavex.Lannorel.Infraestrutura
 {
 	public static class Infra
 	{

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Altavex.Lannorel.Pxcoiexn.BD
+namespace Altavex.Lannorel.Infraestrutura.BD
 {
 	public class Linha : Dictionary<string, object>
 	{

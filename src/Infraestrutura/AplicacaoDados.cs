@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 
 using Altavex.Lannorel.Comum;
-using Altavex.Lannorel.Pxcoiexn.BD;
+using Altavex.Lannorel.Infraestrutura.BD;
 using Microsoft.Data.Sqlite;
 
-namespace Altavex.Lannorel.Pxcoiexn
+namespace Altavex.Lannorel.Infraestrutura
 {
 	public abstract class AplicacaoDados
 	{

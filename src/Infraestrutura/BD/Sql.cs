@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Text;
 
-namespace Altavex.Lannorel.Pxcoiexn.BD
+namespace Altavex.Lannorel.Infraestrutura.BD
 {
 	public delegate void MontarCampo(string campo, object valor);
 
